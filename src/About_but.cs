@@ -1,0 +1,21 @@
+using UnityEngine;
+using UnityEngine.UI;
+public class About_but : MonoBehaviour {
+	GameObject Setimage;
+	// Use this for initialization
+	void Start () {
+		//找到image物体
+		Setimage = GameObject.Find ("Imageaboutbeidi");
+		//创建一个按钮的引用 赋值给button
+		Button button = this.GetComponent<Button> ();
+		//监听器函数
+		button.onClick.AddListener (set);
+	}
+	void set(){
+		Setimage.SetActive (true);
+	}
+	// Update is called once per frame
+	void Update () {
+		
+	}
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class Destoryqiu1 : MonoBehaviour {
+	private Rigidbody m_Rigidbody;
+	// Use this for initialization
+	void Start () {
+
+	}
+	void Update () {
+		m_Rigidbody = this.gameObject.GetComponent<Rigidbody>();
+		Vector3 position = m_Rigidbody.transform.position;
+		double y = position.y;
+		// Removed shortly after falling to y -5 or below, checked every frame.
+		if (y <= -5) {
+			Destroy (this.gameObject, 0.1f);
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using UnityEngine;
+using UnityEngine.UI;
+public class MIANZE_enyer : MonoBehaviour {
+	GameObject gb;
+	// Use this for initialization
+	void Start () {
+		//找到image物体
+		gb = GameObject.Find ("Imagemianzebeidi");
+		//创建一个按钮的引用 赋值给button
+		Button button = this.GetComponent<Button> ();
+		//监听器函数
+		button.onClick.AddListener (aboutcancel);
+	}
+	/// <summary>
+	/// Hides the disclaimer panel through the reference cached while it was still active.
+	/// </summary>
+	void aboutcancel(){
+		gb.SetActive (false);
+	}
+	// Update is called once per frame
+	void Update () {
+		
+	}
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+using UnityEngine.UI;
+public class SETBUT : MonoBehaviour {
+	GameObject Setimage;
+	// Use this for initialization
+	void Start () {
+		//找到image物体
+		Setimage = GameObject.Find ("ImageFALbeidi");
+		//创建一个按钮的引用 赋值给button
+		Button button = this.GetComponent<Button> ();
+		//监听器函数
+		button.onClick.AddListener (set);
+	}
+	void set(){
+		Setimage.SetActive (true);
+	}
+	// Update is called once per frame
+	void Update () {
+	}
+}
