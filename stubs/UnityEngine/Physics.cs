@@ -37,10 +37,14 @@ namespace UnityEngine {
 				b.position += b.velocity * dt;
 			}
 			GameObject[] boxes = live.Where (go => go.GetComponent<Collider> () != null).ToArray ();
+			Rigidbody[] bodies = boxes.Select (go => go.GetComponent<Rigidbody> ()).ToArray ();
 			HashSet<Tuple<GameObject, GameObject>> now = new HashSet<Tuple<GameObject, GameObject>> ();
-			for (int i = 0; i < boxes.Length; i++) {
-				for (int j = i + 1; j < boxes.Length; j++) {
-					if (Resolve (boxes[i], boxes[j], dt)) now.Add (Tuple.Create (boxes[i], boxes[j]));
+			// A few passes, so that a stack of bodies rests on the ground instead of sinking into it.
+			for (int pass = 0; pass < 4; pass++) {
+				for (int i = 0; i < boxes.Length; i++) {
+					for (int j = i + 1; j < boxes.Length; j++) {
+						if (Resolve (boxes[i], bodies[i], boxes[j], bodies[j], pass == 0 ? dt : 0)) now.Add (Tuple.Create (boxes[i], boxes[j]));
+					}
 				}
 			}
 			foreach (Tuple<GameObject, GameObject> pair in now) {
@@ -53,8 +57,7 @@ namespace UnityEngine {
 
 		// Pushes overlapping boxes apart along the axis where they overlap least; a body stops on
 		// that axis against a fixed box, and two bodies go on together there with their joint momentum.
-		static bool Resolve (GameObject a, GameObject b, float dt) {
-			Rigidbody ra = a.GetComponent<Rigidbody> (), rb = b.GetComponent<Rigidbody> ();
+		static bool Resolve (GameObject a, Rigidbody ra, GameObject b, Rigidbody rb, float dt) {
 			if (ra == null && rb == null) return false;
 			Vector3 pa = a.transform.position, pb = b.transform.position, depth = new Vector3 ();
 			for (int k = 0; k < 3; k++) {
@@ -74,14 +77,14 @@ namespace UnityEngine {
 			}
 			if (ra != null) ra.position = pa;
 			if (rb != null) rb.position = pb;
-			if (axis == 1) {
+			if (axis == 1 && (ra == null || rb == null)) {
 				Rub (ra, dt);
 				Rub (rb, dt);
 			}
 			return true;
 		}
 
-		// Resting contact slows sliding as friction does.
+		// Resting on a fixed box slows sliding as friction does.
 		static void Rub (Rigidbody b, float dt) {
 			if (b == null) return;
 			float speed = (float)Math.Sqrt (b.velocity.x * b.velocity.x + b.velocity.z * b.velocity.z);
