@@ -152,8 +152,7 @@ public class GameManager : MonoBehaviour {
 	{
 		gamestate = state;
 		if (gamestate == GameState.Ready) {
-			// FindGameObjectWithTag returns a single object, so at most one qiu is removed here.
-			Destroy(GameObject.FindGameObjectWithTag("qiu"));
+			foreach (GameObject qiu in GameObject.FindGameObjectsWithTag("qiu")) Destroy(qiu);
 			Destroy(GameObject.Find("Player(Clone)"));
 			UI_IMA.SetActive (false);
 			UI_nextguanka.SetActive(false);
@@ -183,7 +182,7 @@ public class GameManager : MonoBehaviour {
 			timeof = true;
 		}
 		if (gamestate == GameState.SUC) {
-			Destroy(GameObject.FindGameObjectWithTag("qiu"));
+			foreach (GameObject qiu in GameObject.FindGameObjectsWithTag("qiu")) Destroy(qiu);
 			Destroy(GameObject.Find("Player(Clone)"));
 			UI_IMA.SetActive (true);
 			UI_nextguanka.SetActive(true);
@@ -200,7 +199,7 @@ public class GameManager : MonoBehaviour {
 			daojishi.Stop();
 		}
 		if (gamestate == GameState.FAL) {
-			Destroy(GameObject.FindGameObjectWithTag("qiu"));
+			foreach (GameObject qiu in GameObject.FindGameObjectsWithTag("qiu")) Destroy(qiu);
 			Destroy(GameObject.Find("Player(Clone)"));
 			UI_IMA.SetActive (true);
 			UI_nextguanka.SetActive(false);

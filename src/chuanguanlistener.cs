@@ -2,6 +2,7 @@ using UnityEngine;
 
 public class chuanguanlistener : MonoBehaviour {
 	GameObject guankabutton;
+	GameObject[] guankabuttons;
 	// Use this for initialization
 	void Start () {
 		falseguanka ();
@@ -14,19 +15,20 @@ public class chuanguanlistener : MonoBehaviour {
 		}
 		if (guan >= 2) {
 			// Buttons are named by level number; level 1's button is never hidden by this script.
-			for (int i = 2; i <= guan; i++) {
-				string s = string.Empty;
-				s = i.ToString ();
-				guankabutton = GameObject.Find (s);
+			for (int i = 2; i <= guan && i < guankabuttons.Length; i++) {
+				guankabutton = guankabuttons[i];
 				guankabutton.SetActive(true);
 			}
 		}
 	}
 	void falseguanka(){
-		for (int i = 2; i <= GameObject.FindGameObjectsWithTag("guanka").Length ; i++) {
+		// Counted and kept before any is hidden, since neither look-up sees a hidden button.
+		guankabuttons = new GameObject[GameObject.FindGameObjectsWithTag("guanka").Length + 1];
+		for (int i = 2; i < guankabuttons.Length ; i++) {
 			string s = string.Empty;
 			s = i.ToString ();
-			GameObject.Find (s).SetActive (false);
+			guankabuttons[i] = GameObject.Find (s);
+			guankabuttons[i].SetActive (false);
 		}
 	}
 	// Update is called once per frame
