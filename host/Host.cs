@@ -96,7 +96,7 @@ public static class Host {
 			if (toggle != null) s += toggle.isOn ? " on" : " off";
 			if (image != null && image.color.a < 1) s += " dimmed";
 			if (button != null && !button.enabled) s += " disabled";
-			if (audio != null) s += (audio.isPlaying ? " playing" : "") + (audio.mute ? " muted" : "");
+			if (audio != null) s += (audio.isPlaying ? " playing for " + audio.time.ToString ("0.00", CultureInfo.InvariantCulture) + " s" : "") + (audio.mute ? " muted" : "");
 			Console.WriteLine (s);
 		}
 	}

@@ -81,8 +81,8 @@ public class GameManager : MonoBehaviour {
 		// reaches 0.
 		int shengyutime=(int)time;
 		UI_time.text = "时间：" + shengyutime;
-		// True on every frame while time is in [11, 12).
-		if (shengyutime == 11) {
+		// True on every frame while time is in [11, 12), so the countdown starts only if it isn't playing.
+		if (shengyutime == 11 && !daojishi.isPlaying) {
 			daojishi.Play();
 		}
 		if (time <= 0) {

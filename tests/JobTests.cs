@@ -96,7 +96,10 @@ public class JobTests : HostTest {
 		}
 		Assert.Equal (2, balls.Count);
 		Assert.NotNull (Find ("Player(Clone)"));
-		Type ("wait 47");
+		// The countdown starts as 12 s remain and plays on.
+		Type ("wait 36");
+		Assert.True (Get<AudioSource> ("Audiodaojishi").time > 1);
+		Type ("wait 11");
 		Assert.Equal (GameManager.GameState.SUC, Manager ().gamestate);
 		Assert.NotNull (Find ("Textguoguan"));
 		Assert.True (Get<AudioSource> ("Audiowin").isPlaying);

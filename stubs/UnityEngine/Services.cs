@@ -26,7 +26,10 @@ namespace UnityEngine {
 	public class AudioSource : Behaviour {
 		public bool mute;
 		public bool isPlaying { get; private set; }
-		public void Play () { isPlaying = true; }
+		double started;
+		// Seconds since the last Play: there is no clip, so a source plays until it is stopped.
+		public float time { get { return isPlaying ? (float)(Engine.time - started) : 0; } }
+		public void Play () { isPlaying = true; started = Engine.time; }
 		public void Stop () { isPlaying = false; }
 	}
 
