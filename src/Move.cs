@@ -10,6 +10,9 @@ public class Move : MonoBehaviour
     Transform m_transform;
     Button but;
     bool onGround;
+    // A Space press is kept from Update until the next physics step, which may not come every frame.
+    bool spaceDown;
+    bool jump;
     public void OnCollisionStay(Collision coll)
     {
         if (coll.gameObject.tag == "Plane")
@@ -17,7 +20,7 @@ public class Move : MonoBehaviour
             // Set on every contact frame with a "Plane"-tagged object; only cleared by the height
             // check in Update.
             onGround = true;
-            if (Input.GetKeyDown(KeyCode.Space))
+            if (jump)
             {
                 m_Rigidbody.AddForce(Vector3.up * 100, ForceMode.Impulse);
             }
@@ -98,6 +101,10 @@ public class Move : MonoBehaviour
 
         // Called from Update, so forces scale with frame rate rather than the physics step.
         move();
+        if (Input.GetKeyDown(KeyCode.Space))
+        {
+            spaceDown = true;
+        }
         if (m_transform.position.y > 4)
         {
             onGround = false;
@@ -106,6 +113,7 @@ public class Move : MonoBehaviour
     }
     void FixedUpdate()
     {
-
+        jump = spaceDown;
+        spaceDown = false;
     }
 }
