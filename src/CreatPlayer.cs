@@ -14,6 +14,6 @@ public class CreatPlayer : MonoBehaviour {
 	{
 		//产生物体的初始化位置
 		Vector3 position = new Vector3(0,3,0);
-		GameObject enemyClone = Instantiate(Prefab_Player, position, Quaternion.identity) as GameObject;
+		Instantiate(Prefab_Player, position, Quaternion.identity);
 	}
 }

@@ -8,10 +8,8 @@ public class Destoryqiu1 : MonoBehaviour {
 	}
 	void Update () {
 		m_Rigidbody = this.gameObject.GetComponent<Rigidbody>();
-		Vector3 position = m_Rigidbody.transform.position;
-		double y = position.y;
 		// Removed shortly after falling to y -5 or below, checked every frame.
-		if (y <= -5) {
+		if (m_Rigidbody.transform.position.y <= -5) {
 			Destroy (this.gameObject, 0.1f);
 		}
 	}

@@ -15,7 +15,7 @@ public class liuxing : MonoBehaviour {
 		// The loop body runs exactly once per call.
 		for (int i = 0; i <= 0; i++) {
 			Vector3 position =new Vector3(Random.Range(-150,150),-50,Random.Range(-19,125));
-			GameObject go =GameObject.Instantiate(goPrefab,position,Quaternion.identity)as GameObject;
+			Instantiate(goPrefab,position,Quaternion.identity);
 		}
 
 
