@@ -1,11 +1,11 @@
 using UnityEngine;
 using UnityEngine.UI;
 public class About_enter : MonoBehaviour {
-	GameObject gb;
+	GameObject m_Imageaboutbeidi;
 	// Use this for initialization
 	void Start () {
 		//找到image物体
-		gb = GameObject.Find ("Imageaboutbeidi");
+		m_Imageaboutbeidi = GameObject.Find ("Imageaboutbeidi");
 		//创建一个按钮的引用 赋值给button
 		Button button = this.GetComponent<Button> ();
 		//监听器函数
@@ -15,7 +15,7 @@ public class About_enter : MonoBehaviour {
 	/// Hides the about panel through the cached reference, since Find cannot locate it once hidden.
 	/// </summary>
 	void aboutcancel(){
-		gb.SetActive (false);
+		m_Imageaboutbeidi.SetActive (false);
 	}
 	// Update is called once per frame
 	void Update () {

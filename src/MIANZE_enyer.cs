@@ -1,11 +1,11 @@
 using UnityEngine;
 using UnityEngine.UI;
 public class MIANZE_enyer : MonoBehaviour {
-	GameObject gb;
+	GameObject m_Imagemianzebeidi;
 	// Use this for initialization
 	void Start () {
 		//找到image物体
-		gb = GameObject.Find ("Imagemianzebeidi");
+		m_Imagemianzebeidi = GameObject.Find ("Imagemianzebeidi");
 		//创建一个按钮的引用 赋值给button
 		Button button = this.GetComponent<Button> ();
 		//监听器函数
@@ -15,7 +15,7 @@ public class MIANZE_enyer : MonoBehaviour {
 	/// Hides the disclaimer panel through the reference cached while it was still active.
 	/// </summary>
 	void aboutcancel(){
-		gb.SetActive (false);
+		m_Imagemianzebeidi.SetActive (false);
 	}
 	// Update is called once per frame
 	void Update () {

@@ -20,10 +20,10 @@ public class buttonaudio : MonoBehaviour {
 	}
 
 	void buttmusic(){
-		int irssale = 0;
+		int yinxiao = 0;
 		// A value of 1 mutes; any other value, or a missing key, leaves the click sound on.
-		irssale = PlayerPrefs.GetInt ("setyinxiao");
-		if (irssale == 1) {
+		yinxiao = PlayerPrefs.GetInt ("setyinxiao");
+		if (yinxiao == 1) {
 			butmusic.mute = true;
 		} else {
 			butmusic.mute = false;

@@ -9,8 +9,8 @@ public class nextguanka : MonoBehaviour {
 	string nextScene = string.Empty;
 	// Use this for initialization
 	void Start () {
-		Button tenext = GetComponent<Button> ();
-		tenext.onClick.AddListener (onclick);
+		Button butNext = GetComponent<Button> ();
+		butNext.onClick.AddListener (onclick);
 	}
 
 	void onclick(){

@@ -12,8 +12,8 @@ public class qiurayshut : MonoBehaviour {
 	Vector3 qiu;
 	int level;
 	
-	int A;
-	int B;
+	int pull;
+	int downForce;
 	
 		// Use this for initialization
 	void Start () {
@@ -51,169 +51,169 @@ public class qiurayshut : MonoBehaviour {
 			// away at level 2 gives 8000.
 			if (level == 1) {
 				
-				A = 500;
-				B = 100;
-				m_Rigidbody.AddForce (qiu * A, ForceMode.Force);
-				m_Rigidbody.AddForce (Vector3.down * B, ForceMode.Force);
+				pull = 500;
+				downForce = 100;
+				m_Rigidbody.AddForce (qiu * pull, ForceMode.Force);
+				m_Rigidbody.AddForce (Vector3.down * downForce, ForceMode.Force);
 			}
 			if (level == 2) {
-				A = 800;
-				B = 150;
-                m_Rigidbody.AddForce (qiu * A, ForceMode.Force);
-				m_Rigidbody.AddForce (Vector3.down * B, ForceMode.Force);
+				pull = 800;
+				downForce = 150;
+                m_Rigidbody.AddForce (qiu * pull, ForceMode.Force);
+				m_Rigidbody.AddForce (Vector3.down * downForce, ForceMode.Force);
 			}
 			if (level == 3) {
-				A = 800;
-				B = 150;
-                m_Rigidbody.AddForce (qiu * A, ForceMode.Force);
-				m_Rigidbody.AddForce (Vector3.down * B, ForceMode.Force);
+				pull = 800;
+				downForce = 150;
+                m_Rigidbody.AddForce (qiu * pull, ForceMode.Force);
+				m_Rigidbody.AddForce (Vector3.down * downForce, ForceMode.Force);
 			}
 			if (level == 4) {
-				A = 800;
-				B = 150;
-				m_Rigidbody.AddForce (qiu * A, ForceMode.Force);
-				m_Rigidbody.AddForce (Vector3.down * B, ForceMode.Force);
+				pull = 800;
+				downForce = 150;
+				m_Rigidbody.AddForce (qiu * pull, ForceMode.Force);
+				m_Rigidbody.AddForce (Vector3.down * downForce, ForceMode.Force);
 			}
-			// Levels 5–7, 9–11 and 13 apply a fixed impulse of A per axis toward the player,
+			// Levels 5–7, 9–11 and 13 apply a fixed impulse of pull per axis toward the player,
 			// whatever the distance, plus a 1000 downward force.
 			if (level == 5) {
-				A = 30;
-				B = 1000;
+				pull = 30;
+				downForce = 1000;
 				
-				m_Rigidbody.AddForce (Vector3.down * B, ForceMode.Force);
+				m_Rigidbody.AddForce (Vector3.down * downForce, ForceMode.Force);
 				// Each axis is nudged on its own, so a diagonal approach receives both impulses.
 				if (qiuweizhi.x < player.x ) {
-					m_Rigidbody.AddForce (Vector3.right * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.right * pull, ForceMode.Impulse);
 				}
 				if (qiuweizhi.x > player.x ) {
-					m_Rigidbody.AddForce (Vector3.left * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.left * pull, ForceMode.Impulse);
 				}
 				if (qiuweizhi.z < player.z) {	
-					m_Rigidbody.AddForce (Vector3.forward * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.forward * pull, ForceMode.Impulse);
 				}
 				if (qiuweizhi.z > player.z) {
-					m_Rigidbody.AddForce (Vector3.back * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.back * pull, ForceMode.Impulse);
 				}
 			}
 			if (level == 6) {
-				A = 40;
-				B = 1000;
-				m_Rigidbody.AddForce (Vector3.down * B, ForceMode.Force);
+				pull = 40;
+				downForce = 1000;
+				m_Rigidbody.AddForce (Vector3.down * downForce, ForceMode.Force);
 				if (qiuweizhi.x < player.x ) {
-					m_Rigidbody.AddForce (Vector3.right * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.right * pull, ForceMode.Impulse);
 				}
 				if (qiuweizhi.x > player.x ) {
-					m_Rigidbody.AddForce (Vector3.left * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.left * pull, ForceMode.Impulse);
 				}
 				if (qiuweizhi.z < player.z) {	
-					m_Rigidbody.AddForce (Vector3.forward * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.forward * pull, ForceMode.Impulse);
 				}
 				if (qiuweizhi.z > player.z) {
-					m_Rigidbody.AddForce (Vector3.back * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.back * pull, ForceMode.Impulse);
 				}
 			}
 
 			if (level == 7) {
-				A = 50;
-				B = 1000;
-				m_Rigidbody.AddForce (Vector3.down * B, ForceMode.Force);
+				pull = 50;
+				downForce = 1000;
+				m_Rigidbody.AddForce (Vector3.down * downForce, ForceMode.Force);
 				if (qiuweizhi.x < player.x ) {
-					m_Rigidbody.AddForce (Vector3.right * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.right * pull, ForceMode.Impulse);
 				}
 				if (qiuweizhi.x > player.x ) {
-					m_Rigidbody.AddForce (Vector3.left * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.left * pull, ForceMode.Impulse);
 				}
 				if (qiuweizhi.z < player.z) {	
-					m_Rigidbody.AddForce (Vector3.forward * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.forward * pull, ForceMode.Impulse);
 				}
 				if (qiuweizhi.z > player.z) {
-					m_Rigidbody.AddForce (Vector3.back * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.back * pull, ForceMode.Impulse);
 				}
 			}
 
 			// Levels 8 and 12 apply an impulse along the offset, so enemies farther away lunge
 			// harder.
 			if (level == 8) {
-				A = 30;
-				B = 150;
-				m_Rigidbody.AddForce (qiu * A, ForceMode.Impulse);
-				m_Rigidbody.AddForce (Vector3.down * B, ForceMode.Force);
+				pull = 30;
+				downForce = 150;
+				m_Rigidbody.AddForce (qiu * pull, ForceMode.Impulse);
+				m_Rigidbody.AddForce (Vector3.down * downForce, ForceMode.Force);
 			}
 
 			if (level == 9) {
-				A = 50;
-				B = 1000;
-				m_Rigidbody.AddForce (Vector3.down * B, ForceMode.Force);
+				pull = 50;
+				downForce = 1000;
+				m_Rigidbody.AddForce (Vector3.down * downForce, ForceMode.Force);
 				if (qiuweizhi.x < player.x) {
-					m_Rigidbody.AddForce (Vector3.right * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.right * pull, ForceMode.Impulse);
 				}
 				if (qiuweizhi.x > player.x ) {
-					m_Rigidbody.AddForce (Vector3.left * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.left * pull, ForceMode.Impulse);
 				}
 				if (qiuweizhi.z < player.z ) {	
-					m_Rigidbody.AddForce (Vector3.forward * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.forward * pull, ForceMode.Impulse);
 				}
 				if (qiuweizhi.z > player.z) {
-					m_Rigidbody.AddForce (Vector3.back * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.back * pull, ForceMode.Impulse);
 				}
 			}
 
 			if (level == 10) {
-				A = 50;
-				B = 1000;
-				m_Rigidbody.AddForce (Vector3.down * B, ForceMode.Force);
+				pull = 50;
+				downForce = 1000;
+				m_Rigidbody.AddForce (Vector3.down * downForce, ForceMode.Force);
 				if (qiuweizhi.x < player.x) {
-					m_Rigidbody.AddForce (Vector3.right * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.right * pull, ForceMode.Impulse);
 				}
 				if (qiuweizhi.x > player.x ) {
-					m_Rigidbody.AddForce (Vector3.left * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.left * pull, ForceMode.Impulse);
 				}
 				if (qiuweizhi.z < player.z ) {	
-					m_Rigidbody.AddForce (Vector3.forward * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.forward * pull, ForceMode.Impulse);
 				}
 				if (qiuweizhi.z > player.z) {
-					m_Rigidbody.AddForce (Vector3.back * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.back * pull, ForceMode.Impulse);
 				}
 			}
 			if (level == 11) {
-				A = 50;
-				B = 1000;
-				m_Rigidbody.AddForce (Vector3.down * B, ForceMode.Force);
+				pull = 50;
+				downForce = 1000;
+				m_Rigidbody.AddForce (Vector3.down * downForce, ForceMode.Force);
 				if (qiuweizhi.x < player.x) {
-					m_Rigidbody.AddForce (Vector3.right * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.right * pull, ForceMode.Impulse);
 				}
 				if (qiuweizhi.x > player.x ) {
-					m_Rigidbody.AddForce (Vector3.left * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.left * pull, ForceMode.Impulse);
 				}
 				if (qiuweizhi.z < player.z ) {	
-					m_Rigidbody.AddForce (Vector3.forward * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.forward * pull, ForceMode.Impulse);
 				}
 				if (qiuweizhi.z > player.z) {
-					m_Rigidbody.AddForce (Vector3.back * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.back * pull, ForceMode.Impulse);
 				}
 			}
 			if (level == 12) {
-				A = 30;
-				B = 150;
-				m_Rigidbody.AddForce (qiu * A, ForceMode.Impulse);
+				pull = 30;
+				downForce = 150;
+				m_Rigidbody.AddForce (qiu * pull, ForceMode.Impulse);
 				// Level 12 applies its downward push as an impulse rather than a force.
-				m_Rigidbody.AddForce (Vector3.down * B, ForceMode.Impulse);
+				m_Rigidbody.AddForce (Vector3.down * downForce, ForceMode.Impulse);
 			}
 			if (level == 13) {
-				A = 60;
-				B = 1000;
-				m_Rigidbody.AddForce (Vector3.down * B, ForceMode.Force);
+				pull = 60;
+				downForce = 1000;
+				m_Rigidbody.AddForce (Vector3.down * downForce, ForceMode.Force);
 				if (qiuweizhi.x < player.x ) {
-					m_Rigidbody.AddForce (Vector3.right * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.right * pull, ForceMode.Impulse);
 				}
 				if (qiuweizhi.x > player.x ) {
-					m_Rigidbody.AddForce (Vector3.left * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.left * pull, ForceMode.Impulse);
 				}
 				if (qiuweizhi.z < player.z) {	
-					m_Rigidbody.AddForce (Vector3.forward * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.forward * pull, ForceMode.Impulse);
 				}
 				if (qiuweizhi.z > player.z) {
-					m_Rigidbody.AddForce (Vector3.back * A, ForceMode.Impulse);
+					m_Rigidbody.AddForce (Vector3.back * pull, ForceMode.Impulse);
 				}
 			}
 		}
