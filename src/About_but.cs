@@ -1,18 +1,18 @@
 using UnityEngine;
 using UnityEngine.UI;
 public class About_but : MonoBehaviour {
-	GameObject Setimage;
+	GameObject m_Imageaboutbeidi;
 	// Use this for initialization
 	void Start () {
 		//找到image物体
-		Setimage = GameObject.Find ("Imageaboutbeidi");
+		m_Imageaboutbeidi = GameObject.Find ("Imageaboutbeidi");
 		//创建一个按钮的引用 赋值给button
 		Button button = this.GetComponent<Button> ();
 		//监听器函数
-		button.onClick.AddListener (set);
+		button.onClick.AddListener (aboutopen);
 	}
-	void set(){
-		Setimage.SetActive (true);
+	void aboutopen(){
+		m_Imageaboutbeidi.SetActive (true);
 	}
 	// Update is called once per frame
 	void Update () {

@@ -1,18 +1,18 @@
 using UnityEngine;
 using UnityEngine.UI;
 public class EXIT_but : MonoBehaviour {
-	GameObject Setimage;
+	GameObject m_Imageexitbeidi;
 	// Use this for initialization
 	void Start () {
 		//找到image物体
-		Setimage = GameObject.Find ("Imageexitbeidi");
+		m_Imageexitbeidi = GameObject.Find ("Imageexitbeidi");
 		//创建一个按钮的引用 赋值给button
 		Button button = this.GetComponent<Button> ();
 		//监听器函数
-		button.onClick.AddListener (set);
+		button.onClick.AddListener (exitopen);
 	}
-	void set(){
-		Setimage.SetActive (true);
+	void exitopen(){
+		m_Imageexitbeidi.SetActive (true);
 	}
 	// Update is called once per frame
 	void Update () {

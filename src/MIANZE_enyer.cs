@@ -9,12 +9,12 @@ public class MIANZE_enyer : MonoBehaviour {
 		//创建一个按钮的引用 赋值给button
 		Button button = this.GetComponent<Button> ();
 		//监听器函数
-		button.onClick.AddListener (aboutcancel);
+		button.onClick.AddListener (mianzecancel);
 	}
 	/// <summary>
 	/// Hides the disclaimer panel through the reference cached while it was still active.
 	/// </summary>
-	void aboutcancel(){
+	void mianzecancel(){
 		m_Imagemianzebeidi.SetActive (false);
 	}
 	// Update is called once per frame

@@ -7,9 +7,9 @@ using UnityEngine.SceneManagement;
 public class fanhui : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
-		Button startbut = GetComponent<Button>();
+		Button backbut = GetComponent<Button>();
 		// Clicking returns to "MainScene" from any scene holding this button.
-		startbut.onClick.AddListener(loadscene);
+		backbut.onClick.AddListener(loadscene);
 	}
 
    void loadscene(){

@@ -5,18 +5,18 @@ using UnityEngine.SceneManagement;
 
 public class wujin : MonoBehaviour {
 
-	GameObject Setimage;
+	GameObject m_Imagemianzebeidi;
 
 	void OnMouseDown (){
-		Setimage.SetActive (true);
+		m_Imagemianzebeidi.SetActive (true);
 	}
 	
 	// Use this for initialization
 	void Start () {
 		// Find only sees active objects, so this panel must be active when Start runs.
-		Setimage = GameObject.Find ("Imagemianzebeidi");
-		Button butsetting = GetComponent<Button>();
-		butsetting.onClick.AddListener(OnMouseDown);
+		m_Imagemianzebeidi = GameObject.Find ("Imagemianzebeidi");
+		Button butwujin = GetComponent<Button>();
+		butwujin.onClick.AddListener(OnMouseDown);
 	}
 
 	// Update is called once per frame
